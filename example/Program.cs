@@ -1,5 +1,4 @@
 // Example host doing Unity's part: builds scene 0, then runs a frame of 0.25 s a typed line.
-// Words: a, d, w (keys held); land, air (the board on and off the ground); crash (the head hits it); finish.
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -14,7 +13,7 @@ SceneManager.scenes[0] = () =>
     player.AddComponent<PlayerController>();
     player.AddComponent<DustTrail>();
     player.AddComponent<CrashDetector>();
-    finish = new GameObject("Finish") { tag = "Finish" };
+    finish = new GameObject("Finish");
     finish.AddComponent<AudioSource>();
     finish.AddComponent<FinishLine>();
 };
