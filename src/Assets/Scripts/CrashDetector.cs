@@ -1,10 +1,11 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.Serialization;
 
 public class CrashDetector : MonoBehaviour
 {
     [SerializeField] ParticleSystem crashEffect;
-    [SerializeField] AudioClip newAudio;
+    [SerializeField, FormerlySerializedAs("newAudio")] AudioClip crashSound;
 
     [SerializeField] float sceneLoaddelayValue = 0.5f;
 
@@ -20,7 +21,7 @@ public class CrashDetector : MonoBehaviour
         {
             hasCrashed  = true;
             FindObjectOfType<PlayerController>().DisableControls();
-            GetComponent<AudioSource>().PlayOneShot(newAudio);
+            GetComponent<AudioSource>().PlayOneShot(crashSound);
             crashEffect.Play();
             Invoke("ReloadScene",sceneLoaddelayValue);
         }
